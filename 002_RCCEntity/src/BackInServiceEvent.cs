@@ -1,0 +1,10 @@
+namespace RCCEntity
+{
+    /// <summary>
+    /// Carries no fields of its own; only the inherited EventBase ones.
+    /// </summary>
+    public class BackInServiceEvent :EventBase
+    {
+
+    }
+}

@@ -1,0 +1,14 @@
+namespace RCCEntity
+{
+    /// <summary>
+    /// A call is identified by the CallID and DeviceID pair.
+    /// </summary>
+    public class ClearConnection : RequestBase
+    {
+        public string CallID
+        { get; set; }
+
+        public string DeviceID
+        { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace RCCEntity
+{
+    /// <summary>
+    /// Uses Device, not DeviceID, unlike most requests.
+    /// </summary>
+    public class GetForwarding : RequestBase
+    {
+        public string Device
+        { get; set; }
+    }
+}
