@@ -116,10 +116,6 @@ namespace OCR_Dev
                         if (val != null)
                         {
                             string valString = val.ToString();
-                            TextPattern tp = (TextPattern)val;
-                            System.Windows.Automation.Text.TextPatternRange tr = tp.RangeFromPoint(MousePos);
-                            tr.ExpandToEnclosingUnit(TextUnit.Line);
-                            tr.ExpandToEnclosingUnit(TextUnit.Word);
                             if (valString != "")
                             {
                                 AutomationIdentifier aid = val as AutomationIdentifier;
@@ -195,13 +191,13 @@ namespace OCR_Dev
                     {
                         //返回ValuePattern
                         ValuePattern val = ((ValuePattern)pattern);
-                        // The ValuePattern value is read, but the method then returns "" anyway.
+                        // The ValuePattern value is returned.
                         str = val.Current.Value;
                     }
                     #endregion
                     
                 }
-                return "";
+                return str;
             }
             catch
             {
@@ -263,12 +259,10 @@ namespace OCR_Dev
                     for (int i = Regular.Count - 1; i >= 0; i--)
                     {
                         string sVar = "";
-                        if ((DataLine.Length - Regular[i].ToString().Length) >= 0)
+                        if ((DataLine.Length - j - Regular[i].ToString().Length) >= 0)
                         {
-                            // Always compares against the tail of DataLine, so j does not change
-                            // what is checked and each pass of the outer loop repeats the same
-                            // tests.
-                            substr = DataLine.Substring(DataLine.Length - Regular[i].ToString().Length, Regular[i].ToString().Length);
+                            // Compares the pattern with the part of DataLine that starts at j.
+                            substr = DataLine.Substring(j, Regular[i].ToString().Length);
                             for (int len = 0; len < substr.Length; len++)
                             {
                                 // In a pattern, N takes one digit, C takes any character and
