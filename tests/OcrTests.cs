@@ -74,11 +74,12 @@ namespace Tests
         }
 
         [Fact]
-        public void Get_text_GivesEmptyWhenTheImageCannotBeRead()
+        public void Get_text_GivesEmptyWhenTheImageCannotBeRead_AndReleasesIt()
         {
             System.IO.File.WriteAllText("TEMP.bmp", "no image");
             ArrayList words = null;
             Assert.Equal("", OCR.Get_text(ref words));
+            System.IO.File.WriteAllText("TEMP.bmp", "the next capture");
         }
     }
 }

@@ -153,11 +153,13 @@ namespace OCR_Dev
                     {
                         TextPattern ValuePattern = ((TextPattern)pattern);
                         // When the element has a selection, the text of the first selected range
-                        // is returned and State is set to "S".
+                        // is returned and State is set to "S". An empty range, the caret alone,
+                        // is passed over.
                         TextPatternRange[] selectionRange = ValuePattern.GetSelection();
                         for (int i = 0; i < selectionRange.Length; i++)
                         {
                             str = selectionRange[i].GetText(-1);
+                            if (str == "") continue;
                             State = "S";
                             return str;
                         }
@@ -376,9 +378,10 @@ namespace OCR_Dev
             Words = new System.Collections.ArrayList();
 
             MODI.IMiRect rect = null;
+            DocumentClass md = null;
             try
             {
-                DocumentClass md = new DocumentClass();
+                md = new DocumentClass();
                 // Reads the capture from TEMP.bmp in the working directory; the image must have
                 // been saved there first, and the word positions are relative to it.
                 md.Create("TEMP.bmp");
@@ -477,6 +480,7 @@ namespace OCR_Dev
             }
             catch
             {
+                if (md != null) md.Close(false);
                 return "";
             }
         }

@@ -145,12 +145,10 @@ namespace System.Windows.Automation
             _box = box;
         }
 
-        // The selected text as one range, or no range when nothing is selected.
+        // The selected text as one range; with nothing selected, the empty range at the caret.
         public TextPatternRange[] GetSelection()
         {
             string selected = AutomationElement.OnThread(_box, () => _box.SelectedText);
-            if (selected == "")
-                return new TextPatternRange[0];
             return new TextPatternRange[] { new TextPatternRange(selected, 0, selected.Length) };
         }
 
