@@ -64,7 +64,7 @@ namespace OCR_Dev
                 }
             }
             TextRead.Text = text;
-            NumberFound.Text = number + " " + OCR.TranecTextToNumber(number);
+            NumberFound.Text = number + " " + OCR.TextToNumber(number);
             OCR.TimeState = true;
         }
 
@@ -73,7 +73,7 @@ namespace OCR_Dev
         // edge ends the process with an X error.
         static void SaveCapture(OCR.POS_Quadrangl box)
         {
-            Rectangle whole = new Rectangle(box.Pox_X, box.Pox_Y, box.wid, box.hei);
+            Rectangle whole = new Rectangle(box.Pos_X, box.Pos_Y, box.wid, box.hei);
             Rectangle part = Rectangle.Intersect(whole, SystemInformation.VirtualScreen);
             using (Bitmap bitmap = new Bitmap(box.wid, box.hei))
             {

@@ -24,8 +24,8 @@ namespace OCR_Dev
         public struct POS_Quadrangl  //QuadrangleFormation 截屏四边
         {
             public System.Windows.Point Org_Pos;
-            public int Pox_X;
-            public int Pox_Y;
+            public int Pos_X;
+            public int Pos_Y;
             public int wid;
             public int hei;
         }
@@ -64,13 +64,13 @@ namespace OCR_Dev
                 // The capture box is 500 by 80 pixels centred on the pointer. With the pointer at
                 // (600, 300) the corner is (350, 260). Near the screen edge the corner can be
                 // negative.
-                quadrangleFormation.Pox_X = Convert.ToInt32(quadrangleFormation.Org_Pos.X.ToString()) - int_X / 2;
-                quadrangleFormation.Pox_Y = Convert.ToInt32(quadrangleFormation.Org_Pos.Y.ToString()) - int_Y / 2;
+                quadrangleFormation.Pos_X = Convert.ToInt32(quadrangleFormation.Org_Pos.X.ToString()) - int_X / 2;
+                quadrangleFormation.Pos_Y = Convert.ToInt32(quadrangleFormation.Org_Pos.Y.ToString()) - int_Y / 2;
             }
             catch
             {
-                quadrangleFormation.Pox_X = 0;
-                quadrangleFormation.Pox_Y = 0;
+                quadrangleFormation.Pos_X = 0;
+                quadrangleFormation.Pos_Y = 0;
             }
             return quadrangleFormation;
 
@@ -151,11 +151,11 @@ namespace OCR_Dev
                     //返回TextPattern
                     if (elm.TryGetCurrentPattern(TextPattern.Pattern, out pattern))
                     {
-                        TextPattern ValuePattern = ((TextPattern)pattern);
+                        TextPattern textPattern = ((TextPattern)pattern);
                         // When the element has a selection, the text of the first selected range
                         // is returned and State is set to "S". An empty range, the caret alone,
                         // is passed over.
-                        TextPatternRange[] selectionRange = ValuePattern.GetSelection();
+                        TextPatternRange[] selectionRange = textPattern.GetSelection();
                         for (int i = 0; i < selectionRange.Length; i++)
                         {
                             str = selectionRange[i].GetText(-1);
@@ -172,8 +172,8 @@ namespace OCR_Dev
                     {
                         // If no TextPattern was found, pattern is null and the cast fails; the
                         // catch lets the code fall through to the ValuePattern check.
-                        TextPattern ValuePattern = ((TextPattern)pattern);
-                        TextPatternRange range = ValuePattern.RangeFromPoint(new System.Windows.Point(mouse.X, mouse.Y));
+                        TextPattern textPattern = ((TextPattern)pattern);
+                        TextPatternRange range = textPattern.RangeFromPoint(new System.Windows.Point(mouse.X, mouse.Y));
                         // Widens the range at the pointer to the whole line.
                         range.ExpandToEnclosingUnit(TextUnit.Line);
 
@@ -212,7 +212,7 @@ namespace OCR_Dev
         /// </summary>
         /// <param name="Data"></param>
         /// <returns></returns>
-        public static string TranecTextToNumber(string Data)
+        public static string TextToNumber(string Data)
         {
             string Ret = "";
             for (int i = 0; i < Data.Length; i++)  //取第i个字
@@ -427,7 +427,7 @@ namespace OCR_Dev
                 Mouse_Word Word1, Word2;
                 while (true)
                 {
-                    bool HideExce = false;
+                    bool Swapped = false;
                     for (int i = 1; i < Words.Count; i++)
                     {
                         Word1 = (Mouse_Word)Words[i - 1];
@@ -444,10 +444,10 @@ namespace OCR_Dev
                             Words[i - 1] = Word2;
                             Words[i] = Word1;
 
-                            HideExce = true;
+                            Swapped = true;
                         }
                     }
-                    if (HideExce == false) break;
+                    if (Swapped == false) break;
                 }
                 #endregion
 
@@ -457,7 +457,7 @@ namespace OCR_Dev
                 // pass.
                 while (true)
                 {
-                    bool HideExce = false;
+                    bool Swapped = false;
                     for (int i = 1; i < Words.Count; i++)
                     {
                         Word1 = (Mouse_Word)Words[i - 1];
@@ -469,10 +469,10 @@ namespace OCR_Dev
                             Words[i - 1] = Word2;
                             Words[i] = Word1;
 
-                            HideExce = true;
+                            Swapped = true;
                         }
                     }
-                    if (HideExce == false) break;
+                    if (Swapped == false) break;
                 }
                 #endregion
 

@@ -34,9 +34,9 @@ namespace Tests
         }
 
         [Fact]
-        public void TranecTextToNumber_KeepsOnlyTheDigits()
+        public void TextToNumber_KeepsOnlyTheDigits()
         {
-            Assert.Equal("123", OCR.TranecTextToNumber("A1-23"));
+            Assert.Equal("123", OCR.TextToNumber("A1-23"));
         }
 
         [Fact]
@@ -44,7 +44,7 @@ namespace Tests
         {
             Cursor.Position = new Point(600, 300);
             OCR.POS_Quadrangl box = OCR.Get_Quadrangle();
-            Assert.Equal(new[] { 350, 260, 500, 80 }, new[] { box.Pox_X, box.Pox_Y, box.wid, box.hei });
+            Assert.Equal(new[] { 350, 260, 500, 80 }, new[] { box.Pos_X, box.Pos_Y, box.wid, box.hei });
 
             Cursor.Position = new Point(610, 300);
             Assert.True(OCR.TRN_Point());
