@@ -46,14 +46,14 @@ namespace OCR_Dev
         {
             get
             {
-                System.Drawing.Point p = System.Windows.Forms.Control.MousePosition;//鼠标位置
+                System.Drawing.Point p = Control.MousePosition;//鼠标位置
                 return new System.Windows.Point(p.X, p.Y);
             }
         }
 
         public static POS_Quadrangl Get_Quadrangle()
         {
-            POS_Quadrangl quadrangleFormation; quadrangleFormation =new POS_Quadrangl ();
+            POS_Quadrangl quadrangleFormation = new POS_Quadrangl();
 
             int int_X = 500; int int_Y = 80;
             quadrangleFormation.Org_Pos = MousePos;
@@ -64,8 +64,8 @@ namespace OCR_Dev
                 // The capture box is 500 by 80 pixels centred on the pointer. With the pointer at
                 // (600, 300) the corner is (350, 260). Near the screen edge the corner can be
                 // negative.
-                quadrangleFormation.Pos_X = Convert.ToInt32(quadrangleFormation.Org_Pos.X.ToString()) - int_X / 2;
-                quadrangleFormation.Pos_Y = Convert.ToInt32(quadrangleFormation.Org_Pos.Y.ToString()) - int_Y / 2;
+                quadrangleFormation.Pos_X = (int)quadrangleFormation.Org_Pos.X - int_X / 2;
+                quadrangleFormation.Pos_Y = (int)quadrangleFormation.Org_Pos.Y - int_Y / 2;
             }
             catch
             {
@@ -81,14 +81,14 @@ namespace OCR_Dev
         {
             try
             {
-                Int32 Tmp_X = Convert.ToInt32(MousePos.X.ToString());
-                Int32 Tmp_Y = Convert.ToInt32(MousePos.Y.ToString());
+                Int32 Tmp_X = (int)MousePos.X;
+                Int32 Tmp_Y = (int)MousePos.Y;
 
                 //鼠标位置未转移则退出
                 if (Tmp_X != M_PointX || Tmp_Y != M_PointY)
                 {
-                    M_PointX = Convert.ToInt32(MousePos.X.ToString());
-                    M_PointY = Convert.ToInt32(MousePos.Y.ToString());
+                    M_PointX = Tmp_X;
+                    M_PointY = Tmp_Y;
                     return true;
                 }
             }
@@ -140,10 +140,10 @@ namespace OCR_Dev
         public static string MS_GetText(System.Windows.Point mouse, ref string State)
         {
             State = "";
-            string str = ""; ;
+            string str = "";
             try
             {
-                AutomationElement elm = AutomationElement.FromPoint(new System.Windows.Point(mouse.X, mouse.Y));
+                AutomationElement elm = AutomationElement.FromPoint(mouse);
 
                 if (elm == null) return "";
                 {
@@ -173,7 +173,7 @@ namespace OCR_Dev
                         // If no TextPattern was found, pattern is null and the cast fails; the
                         // catch lets the code fall through to the ValuePattern check.
                         TextPattern textPattern = ((TextPattern)pattern);
-                        TextPatternRange range = textPattern.RangeFromPoint(new System.Windows.Point(mouse.X, mouse.Y));
+                        TextPatternRange range = textPattern.RangeFromPoint(mouse);
                         // Widens the range at the pointer to the whole line.
                         range.ExpandToEnclosingUnit(TextUnit.Line);
 
@@ -358,7 +358,7 @@ namespace OCR_Dev
                     InitRegular();
                 }
                 string StrReturn = "";
-                OCR.CheckLine(ref StrReturn, Line);
+                CheckLine(ref StrReturn, Line);
 
                 //返回有效内容
                 return StrReturn;
@@ -370,12 +370,12 @@ namespace OCR_Dev
         }
 
         // 识别截图文字，并按与中心的距离排列
-        public static string Get_text(ref System.Collections.ArrayList Words)
+        public static string Get_text(ref ArrayList Words)
         {
             String text = "";
             MODI.Word ocrWord = null;
             Mouse_Word Word = new Mouse_Word();
-            Words = new System.Collections.ArrayList();
+            Words = new ArrayList();
 
             MODI.IMiRect rect = null;
             DocumentClass md = null;
@@ -407,14 +407,14 @@ namespace OCR_Dev
                             // Get_Quadrangle, so Left2 and Top2 are distances from the pointer.
                             // For a word centred at (300, 30): Left2 = 50, Top2 = 10.
                             if (Word.Left > 250)
-                                Word.Left2 = (int)Word.Left - 250;  //与中间的距离
+                                Word.Left2 = Word.Left - 250;  //与中间的距离
                             else
-                                Word.Left2 = 250 - (int)Word.Left;  //与中间的距离
+                                Word.Left2 = 250 - Word.Left;  //与中间的距离
 
                             if (Word.Top > 40)
-                                Word.Top2 = (int)Word.Top - 40;  //与中心的距离
+                                Word.Top2 = Word.Top - 40;  //与中心的距离
                             else
-                                Word.Top2 = 40 - (int)Word.Top;  //与中心的距离
+                                Word.Top2 = 40 - Word.Top;  //与中心的距离
 
                             Words.Add(Word);
                         }
